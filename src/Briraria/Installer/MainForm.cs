@@ -50,7 +50,7 @@ namespace Briraria.Installer {
 
 			var args = Environment.GetCommandLineArgs();
 			if (args.Length == 5) {
-				_basePutanja = AppDomain.CurrentDomain.BaseDirectory.ParentDirectory() + "\\";
+				_basePutanja = AppDomain.CurrentDomain.BaseDirectory.ParentDirectory() + Path.DirectorySeparatorChar;
 				_serverNaziv = args[1];
 				_server = args[2];
 				_masterLozinka = args[3];
@@ -58,9 +58,9 @@ namespace Briraria.Installer {
 				SetVisualElements(Resources.loading_1, "Uređivanje...", true, 1, false, false, false, false, false, false, false);
 			}
 			else {
-				_basePutanja = Environment.Is64BitOperatingSystem ? $"{Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86)}\\BRIRARIA\\" : $"{Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles)}\\BRIRARIA\\";
+				_basePutanja = Environment.Is64BitOperatingSystem ? $"{Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86)}{Path.DirectorySeparatorChar}BRIRARIA{Path.DirectorySeparatorChar}" : $"{Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles)}{Path.DirectorySeparatorChar}BRIRARIA{Path.DirectorySeparatorChar}";
 				if (File.Exists(ExeFile + ".config")) {
-					_basePutanja = AppDomain.CurrentDomain.BaseDirectory.ParentDirectory() + "\\";
+					_basePutanja = AppDomain.CurrentDomain.BaseDirectory.ParentDirectory() + Path.DirectorySeparatorChar;
 					_putanja = AppDomain.CurrentDomain.BaseDirectory;
 					_serverNaziv = new DirectoryInfo(_putanja).Name;
 					var config =
@@ -337,14 +337,14 @@ namespace Briraria.Installer {
 		private void buttonSelectFolder_Click(object sender, EventArgs e) {
 			using (var dialog = new FolderBrowserDialog()) {
 				if (dialog.ShowDialog() == DialogResult.OK && !string.IsNullOrWhiteSpace(dialog.SelectedPath)) {
-					_basePutanja = dialog.SelectedPath + "\\BRIRARIA\\";
+					_basePutanja = Path.Combine(dialog.SelectedPath, "BRIRARIA") + Path.DirectorySeparatorChar;
 					SetPutanja();
 				}
 			}
 		}
 
 		private void SetPutanja() {
-			_putanja = _serverNaziv.IsNullOrEmpty() ? _basePutanja : _basePutanja + _serverNaziv + "\\";
+			_putanja = _serverNaziv.IsNullOrEmpty() ? _basePutanja : _basePutanja + _serverNaziv + Path.DirectorySeparatorChar;
 			textBoxPutanja.Text = _putanja;
 		}
 
@@ -377,7 +377,7 @@ namespace Briraria.Installer {
 
 		private void CreateShortcut() {
 			var shortcutPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), $"BRIRARIA {_serverNaziv}.lnk");
-			var shell = (IWshRuntimeLibrary.WshShell)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8")));
+			var shell = new IWshRuntimeLibrary.WshShell();
 			var shortcut = shell.CreateShortcut(shortcutPath) as IWshRuntimeLibrary.IWshShortcut;
 			if (shortcut != null) {
 				shortcut.TargetPath = Path.Combine(_putanja, ExeFile);
