@@ -111,12 +111,12 @@ namespace Briraria.Tests
             lock (Izlaz) return Izlaz.ToString();
         }
 
-        public static void Cekaj(Func<bool> uslov, int sekundi = 60)
+        public static void Cekaj(Func<bool> uslov, string sta = null)
         {
-            var kraj = DateTime.Now.AddSeconds(sekundi);
+            var kraj = DateTime.Now.AddSeconds(60);
             while (!uslov())
             {
-                Assert.True(DateTime.Now < kraj, "Isteklo vreme čekanja.");
+                Assert.True(DateTime.Now < kraj, "Isteklo vreme čekanja: " + sta);
                 Thread.Sleep(200);
             }
         }
@@ -127,7 +127,7 @@ namespace Briraria.Tests
         public static string Prozor(string ime)
         {
             string prozor = null;
-            Cekaj(() => (prozor = Nadji(ime)) != null);
+            Cekaj(() => (prozor = Nadji(ime)) != null, ime);
             return prozor;
         }
 
@@ -135,7 +135,7 @@ namespace Briraria.Tests
 
         private static string Nadji(string ime)
         {
-            return Komanda("xdotool", "search --name .").Split('\n')
+            return Komanda("xdotool", "search --onlyvisible --name .").Split('\n')
                 .FirstOrDefault(id => id.Length > 0 && Komanda("xdotool", "getwindowname " + id).TrimEnd('\n') == ime);
         }
 
