@@ -57,8 +57,9 @@ namespace Briraria.Tests
         private static void ProveriInstalaciju(Okruzenje okruzenje, string server, string folder, string naziv, string baseUrl, string lozinka)
         {
             var ocekivano = AppFiles.Get(Path.Combine(server, "DesktopApp") + S).Where(f => f.FilePath != "BrirariaApp.exe.config");
-            var dobijeno = AppFiles.Get(folder + S).Where(f => !f.FilePath.StartsWith("~") && f.FilePath != "BrirariaApp.exe.config" && f.FilePath != "Briraria.Installer.exe");
+            var dobijeno = AppFiles.Get(folder + S).Where(f => !f.FilePath.StartsWith("~") && f.FilePath != "BrirariaApp.exe.config");
             Assert.Equal(ocekivano.Select(f => f.FilePath + f.Md5).OrderBy(f => f), dobijeno.Select(f => f.FilePath + f.Md5).OrderBy(f => f));
+            Assert.False(File.Exists(Path.Combine(folder, "~ostatak.txt")));
 
             var podesavanja = XDocument.Load(Path.Combine(folder, "BrirariaApp.exe.config")).Descendants("add").ToDictionary(e => (string)e.Attribute("key"), e => (string)e.Attribute("value"));
             Assert.Equal(baseUrl, podesavanja["baseUrl"]);
