@@ -1,6 +1,5 @@
 // Stand-in for the members of ServiceStack.Interfaces that the model library uses (not served by NuGet here).
 using System;
-using System.Collections.Generic;
 
 namespace ServiceStack
 {
@@ -32,10 +31,7 @@ namespace ServiceStack
 
     public abstract class QueryDb<T> : IReturn<QueryResponse<T>> { }
 
-    public class QueryResponse<T>
-    {
-        public List<T> Results { get; set; }
-    }
+    public class QueryResponse<T> { }
 }
 
 namespace ServiceStack.DataAnnotations

@@ -27,11 +27,12 @@ namespace ServiceStack
             return JsonSerializer.DeserializeFromString<TResponse>(Encoding.UTF8.GetString(Send(route.Path, "POST", body)));
         }
 
+        /// <summary>
+        /// The body's bytes, as the installer asks for them with Get&lt;byte[]&gt;.
+        /// </summary>
         public TResponse Get<TResponse>(string relativeUrl)
         {
-            var body = Send(relativeUrl, "GET", null);
-            if (typeof(TResponse) == typeof(byte[])) return (TResponse)(object)body;
-            return JsonSerializer.DeserializeFromString<TResponse>(Encoding.UTF8.GetString(body));
+            return (TResponse)(object)Send(relativeUrl, "GET", null);
         }
 
         /// <summary>
