@@ -47,10 +47,10 @@ namespace Briraria.Tests
 
         private static string PostaviProces()
         {
-            var koren = Path.Combine(Path.GetTempPath(), "briraria-proces-" + Guid.NewGuid().ToString("N"));
+            var koren = Path.Combine(Path.GetTempPath(), "briraria-proces");
+            if (Directory.Exists(koren)) Directory.Delete(koren, true);
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(koren, "reg"));
             Environment.SetEnvironmentVariable("HOME", Path.Combine(koren, "home"));
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => Directory.Delete(koren, true);
             return koren;
         }
 
