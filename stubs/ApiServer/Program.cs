@@ -68,23 +68,17 @@ namespace Briraria.ApiServer
 
         /// <summary>
         /// INS for each server folder the client lacks and each server file it lacks or holds with
-        /// another MD5; DEL for each client entry the server lacks, but not for what lies inside a
-        /// folder that is deleted as a whole.
+        /// another MD5; DEL for each client entry the server lacks, a removed folder's files and
+        /// subfolders included.
         /// </summary>
         private static List<AppFileDiff> Razlika(List<AppFile> serverFiles, List<AppFile> clientFiles)
         {
-            var razlika = serverFiles
+            return serverFiles
                 .Where(s => !clientFiles.Any(c => c.FilePath == s.FilePath && c.Md5 == s.Md5))
                 .Select(s => new AppFileDiff { FilePath = s.FilePath, Md5 = s.Md5, Operacija = "INS" })
+                .Concat(clientFiles.Where(c => serverFiles.All(s => s.FilePath != c.FilePath))
+                    .Select(c => new AppFileDiff { FilePath = c.FilePath, Md5 = c.Md5, Operacija = "DEL" }))
                 .ToList();
-            var obrisaniFolderi = new List<string>();
-            foreach (var c in clientFiles.Where(c => serverFiles.All(s => s.FilePath != c.FilePath)))
-            {
-                if (obrisaniFolderi.Any(folder => c.FilePath.StartsWith(folder + Path.DirectorySeparatorChar))) continue;
-                if (c.Md5 == null) obrisaniFolderi.Add(c.FilePath);
-                razlika.Add(new AppFileDiff { FilePath = c.FilePath, Md5 = c.Md5, Operacija = "DEL" });
-            }
-            return razlika;
         }
 
         private static void Write(HttpListenerContext context, int statusCode, DesktopAppVerzijaResponse response)

@@ -136,6 +136,8 @@ namespace Briraria.Installer {
 								break;
 
 							case "DEL":
+								if (!Directory.Exists(appFileDiff.FilePath))
+									break;
 								try {
 									Directory.Delete(appFileDiff.FilePath, true);
 								}
@@ -159,6 +161,8 @@ namespace Briraria.Installer {
 						EnsureInsideBaseDirectory(filePath);
 						switch (appFileDiff.Operacija) {
 							case "DEL":
+								if (!File.Exists(filePath))
+									break;
 								try {
 									try {
 										File.Delete(filePath);
@@ -171,6 +175,8 @@ namespace Briraria.Installer {
 								catch (Exception ex) {
 									MessageBox.Show(ex.Message, @"Greška", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 									Application.Exit();
+									e.Cancel = true;
+									return;
 								}
 								break;
 
@@ -194,6 +200,8 @@ namespace Briraria.Installer {
 								catch (Exception ex) {
 									MessageBox.Show(ex.Message, @"Greška", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 									Application.Exit();
+									e.Cancel = true;
+									return;
 								}
 								break;
 						}
