@@ -38,7 +38,7 @@ namespace Briraria.Tests
         [Fact]
         public void TempDeleteFilesBriseDatotekeIFoldereSaTildomAOstaloOstavlja()
         {
-            var koren = Folder("~stari.dll", "ostaje.txt", "~folder/x.txt", "a/ostaje.txt");
+            var koren = Folder("~stari.dll", "ostaje.txt", "~folder/x.txt", "a/ostaje.txt", "a/~stari.dll", "a/~folder/x.txt");
 
             AppFiles.TempDeleteFiles(koren, koren);
 

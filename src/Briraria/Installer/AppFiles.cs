@@ -68,7 +68,7 @@ namespace Briraria.Installer
             {
                 foreach (var file in files)
                 {
-                    if (file.Replace(initialPath, string.Empty).StartsWith(TempStartsWith))
+                    if (Path.GetFileName(file).StartsWith(TempStartsWith))
                         try
                         {
                             File.Delete(file);
@@ -80,7 +80,7 @@ namespace Briraria.Installer
 
                 foreach (var dir in dirs)
                 {
-                    if (dir.Replace(initialPath, string.Empty).StartsWith(TempStartsWith))
+                    if (Path.GetFileName(dir).StartsWith(TempStartsWith))
                         try
                         {
                             // A "~" directory is deleted recursively, so it is not searched
