@@ -26,10 +26,10 @@ namespace Briraria.Modeli.Dtos
     }
 
     /// <summary>
-    /// Every value is a path segment, so a value containing a slash adds a segment and no longer
-    /// matches this route.
+    /// Naziv and NazivBaze are path segments, so a value containing a slash adds a segment and no
+    /// longer matches this route. SecurityKey and Lozinka travel in the POST body.
     /// </summary>
-    [Route("/novakonekcija/{SecurityKey}/{naziv}/{nazivBaze}/{lozinka}")]
+    [Route("/novakonekcija/{naziv}/{nazivBaze}", "POST")]
     public class NovaKonekcijaRequest : IReturn<NovaKonekcijaResponse>
     {
         public virtual string SecurityKey { get; set; }

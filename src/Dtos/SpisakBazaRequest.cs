@@ -4,9 +4,9 @@ using ServiceStack;
 namespace Briraria.Modeli.Dtos
 {
     /// <summary>
-    /// The lozinka route segment fills Lozinka, so the value travels in the URL path.
+    /// Lozinka travels in the POST body, not in the URL.
     /// </summary>
-    [Route("/spisakbaza/{lozinka}")]
+    [Route("/spisakbaza", "POST")]
     public class SpisakBazaRequest : IReturn<SpisakBazaResponse>
     {
         public virtual string Lozinka { get; set; }

@@ -34,5 +34,17 @@ namespace Briraria.Tests
             Assert.Empty(procitan.Napomene);
             Assert.Equal("u redu", procitan.ResponseStatus.Message);
         }
+
+        [Fact]
+        public void KljucILozinkaPutujuUTeluPostaANeUPutanjiRute()
+        {
+            foreach (var tip in new[] { typeof(NovaKonekcijaRequest), typeof(SpisakBazaRequest) })
+            {
+                var ruta = (RouteAttribute)Attribute.GetCustomAttribute(tip, typeof(RouteAttribute));
+                Assert.Equal("POST", ruta.Verbs);
+                Assert.DoesNotContain("lozinka", ruta.Path, StringComparison.OrdinalIgnoreCase);
+                Assert.DoesNotContain("securitykey", ruta.Path, StringComparison.OrdinalIgnoreCase);
+            }
+        }
     }
 }
