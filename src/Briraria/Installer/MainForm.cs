@@ -103,8 +103,7 @@ namespace Briraria.Installer {
 				File.Delete("DotNET471WebInstaller.exe");
 				using (var client = new JsonServiceClient(@"http://briraria-api.example/api"))
 					File.WriteAllBytes("DotNET471WebInstaller.exe", client.Get<byte[]>(@"/datoteke/DotNET471WebInstaller.exe"));
-				var foo = Install("DotNET471WebInstaller.exe", "/passive /norestart");
-				if (!foo) {
+				if (!Install("DotNET471WebInstaller.exe", "/passive /norestart")) {
 					MessageBox.Show(@"Instalacija Microsoft .NET Framework 4.7.1 nije uspela.", @"BRIRARIA - Greška", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					Application.Exit();
 					return;
