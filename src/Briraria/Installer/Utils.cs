@@ -14,7 +14,7 @@ namespace Briraria.Installer
                 if (key == null || key.GetValue("Release") == null) return false;
                 // Returns true when Release is 461308 or higher. A value that is not an int makes
                 // the cast throw.
-                return ((int)key.GetValue("Release") < 461308) != true;
+                return (int)key.GetValue("Release") >= 461308;
             }
         }
 
