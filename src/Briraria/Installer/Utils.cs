@@ -26,7 +26,6 @@ namespace Briraria.Installer
         {
             var key = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
             if (ExistsInSubKey(Registry.CurrentUser, key, "DisplayName", pName)) return true;
-            key = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
             if (ExistsInSubKey(Registry.LocalMachine, key, "DisplayName", pName)) return true;
             key = @"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall";
             if (ExistsInSubKey(Registry.LocalMachine, key, "DisplayName", pName)) return true;
